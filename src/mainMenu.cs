@@ -53,6 +53,7 @@ public class mainMenu : MonoBehaviour {
 	/// failure, the placeholder text remains.
 	/// </summary>
 	void Awake(){
+		FB.Init(InitCallback, OnHideUnity);
 		string url = "http://scores.example/run.php?getSxores=true";
 		WWW www = new WWW(url);
 		StartCoroutine(WaitForRequest(www));
