@@ -1,4 +1,8 @@
 using System;
+using System.IO;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using System.Linq;
 using System.Reflection;
 using Facebook.Unity;
@@ -63,6 +67,29 @@ public class MenuTests
 		Play.Click ("Play");
 		Play.Click ("Back");
 		Assert.True (Play.Drawn ("Button", "High Scores"));
+	}
+
+	[Fact]
+	public void High_scores_show_the_text_the_score_server_answered_and_the_news_fills_newsDarta ()
+	{
+		TcpListener server = Play.Proxy ();
+		Task.Run (() => {
+			for (int i = 0; i < 2; i++) {
+				using TcpClient client = server.AcceptTcpClient ();
+				StreamReader reader = new StreamReader (client.GetStream ());
+				string body = reader.ReadLine ().Contains ("getSxores=true") ? "ann 300" : "news";
+				while (reader.ReadLine () != "") {
+				}
+				client.GetStream ().Write (Encoding.ASCII.GetBytes ("HTTP/1.1 200 OK\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n" + body));
+			}
+		});
+		mainMenu menu = Menu ().GetComponent<mainMenu> ();
+		FieldInfo news = typeof (mainMenu).GetField ("newsDarta", BindingFlags.NonPublic | BindingFlags.Instance);
+		Play.Until (() => news.GetValue (menu) + mainMenu.scores == "newsann 300");
+		server.Stop ();
+		Assert.Equal ("news", news.GetValue (menu));
+		Play.Click ("High Scores");
+		Assert.True (Play.Drawn ("Label", "ann 300"));
 	}
 
 	[Fact]

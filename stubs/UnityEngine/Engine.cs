@@ -36,6 +36,7 @@ namespace UnityEngine
 			destroyed.Clear ();
 			coroutines.Clear ();
 			pendingLevel = null;
+			drawn.Clear ();
 			if (sceneBuilder != null)
 				sceneBuilder (n);
 		}

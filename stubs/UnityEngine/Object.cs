@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -49,6 +50,11 @@ namespace UnityEngine
 				if (c is T found)
 					return found;
 			return default (T);
+		}
+
+		public T[] GetComponents<T> ()
+		{
+			return components.OfType<T> ().ToArray ();
 		}
 
 		public Component AddComponent (Type type)
