@@ -136,11 +136,9 @@ static class Host
 	static void Placeholders (GameObject o)
 	{
 		foreach (MonoBehaviour script in o.GetComponents<MonoBehaviour> ()) {
-			foreach (FieldInfo field in script.GetType ().GetFields ().Where (f => !f.IsStatic && f.GetValue (script) == null)) {
-				if (field.FieldType == typeof (GameObject))
-					field.SetValue (script, new GameObject (o.name + "." + field.Name));
-				else if (field.FieldType == typeof (Transform))
-					field.SetValue (script, new GameObject (o.name + "." + field.Name).transform);
+			foreach (FieldInfo field in script.GetType ().GetFields ().Where (f => !f.IsStatic && (f.FieldType == typeof (GameObject) || f.FieldType == typeof (Transform)) && f.GetValue (script) == null)) {
+				GameObject prefab = new GameObject (o.name + "." + field.Name);
+				field.SetValue (script, field.FieldType == typeof (GameObject) ? prefab : (object)prefab.transform);
 			}
 		}
 	}
