@@ -118,10 +118,11 @@ public class islandScript : MonoBehaviour {
 			clearBlocks ();
 			DestroyAllObjects ();
 
-			// Restore the starting coordinates saved in Start. The block and checkpoint offsets
-			// are not reset here.
+			// Restore the starting coordinates saved in Start, and start the offsets from zero again
+			// as Start's course did, so the new course begins where the player starts.
 			xVar = xVarStored;
 			yVar = yVarStored;
+			xVarBlock = yVarBlock = zVarBlock = xVarCheckpoint = yVarCheckpoint = zVarCheckpoint = 0;
 
 			generate ();
 			restart = false;
@@ -593,7 +594,7 @@ public class islandScript : MonoBehaviour {
 				blocks.Push( instanceBlockRandom (xVar, yVar));
 			} else if (r < 30 && r > 19) {
 				blocks.Push( instanceFourForward (xVar, yVar));
-			} else if (r < 40 && r > 39) {
+			} else if (r < 40 && r > 29) {
 				blocks.Push (instanceCircleForward (xVar, yVar));
 			} else {
 				blocks.Push (instanceBlockRandom (xVar, yVar));
@@ -609,7 +610,7 @@ public class islandScript : MonoBehaviour {
 				blocks.Push(instanceBlockRight (xVar, yVar));
 			} else if (r < 30 && r > 19) {
 				blocks.Push( instanceFourRight (xVar, yVar));
-			} else if (r < 40 && r > 39) {
+			} else if (r < 40 && r > 29) {
 				blocks.Push( instanceCircleRight (xVar, yVar));
 			} else {
 				blocks.Push( instanceBlockRight (xVar, yVar));
@@ -625,7 +626,7 @@ public class islandScript : MonoBehaviour {
 				blocks.Push(instanceBlockDown (xVar, yVar));
 			} else if (r < 30 && r > 19) {
 				blocks.Push(instanceBlockDown (xVar, yVar));
-			} else if (r < 40 && r > 39) {
+			} else if (r < 40 && r > 29) {
 				blocks.Push (instanceCircleDown (xVar, yVar));
 			} else {
 				blocks.Push( instanceBlockDown (xVar, yVar));
@@ -637,16 +638,15 @@ public class islandScript : MonoBehaviour {
 	public void generateLeft(float dist) {
 		for (int i = 0; i < (dist + difficulty); i++) {
 			float r = getRan (0, 50);
-			// This loop has no else branch. A draw from 30 up to 39, or from 40 on, adds no piece
-			// and moves no offset for that pass, so the segment comes out shorter than dist +
-			// difficulty.
 			if (r < 10) {
 				blocks.Push( instanceCircleLeft (xVar, yVar));
 			} else if (r < 20 && r > 9) {
 				blocks.Push (instanceBlockRandomLeft (xVar, yVar));
 			} else if (r < 30 && r > 19) {
 				blocks.Push (instanceFourLeft (xVar, yVar));
-			} else if (r < 40 && r > 39) {
+			} else if (r < 40 && r > 29) {
+				blocks.Push(instanceBlockLeft (xVar, yVar));
+			} else {
 				blocks.Push(instanceBlockLeft (xVar, yVar));
 			}
 		}
@@ -660,7 +660,7 @@ public class islandScript : MonoBehaviour {
 				blocks.Push( instanceFourkBackward (xVar, yVar));
 			} else if (r < 30 && r > 19) {
 				blocks.Push( instanceBlockBackward (xVar, yVar));
-			} else if (r < 40 && r > 39) {
+			} else if (r < 40 && r > 29) {
 				blocks.Push(instanceCirclekBackward (xVar, yVar));
 			} else {
 				blocks.Push(instanceBlockBackward (xVar, yVar));

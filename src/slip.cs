@@ -23,8 +23,8 @@ public class slip : MonoBehaviour {
         Rigidbody Helper_rb4 = other.GetComponent<Rigidbody>();
         CharacterController Helper = other.GetComponent<CharacterController>();
 
-        Rigidbody rigidbody = Helper.GetComponent<Rigidbody>();
-        rigidbody.AddForce(transform.forward * 0.1f);
+        Rigidbody rigidbody = Helper_rb4;
+        if (rigidbody != null) rigidbody.AddForce(transform.forward * 0.1f);
 
         other.transform.Translate(0, 10, 0);
         print("mpq");

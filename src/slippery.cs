@@ -30,7 +30,7 @@ public class slippery : MonoBehaviour {
         // initilally set angle where player is going forward
         targetAngles = transform.eulerAngles + rotate * Vector3.up;
             // slowly set the angle to rotate the player's actual angle to targeted angle
-            other.transform.eulerAngles = Vector3.Lerp(transform.eulerAngles, targetAngles, smooth * Time.deltaTime);
+            other.transform.eulerAngles = Vector3.Lerp(other.transform.eulerAngles, targetAngles, smooth * Time.deltaTime);
         }
     }
 

@@ -105,6 +105,8 @@ public class LevelTests
 				Assert.Equal (12, loaded);
 				Assert.False (islandScript.restart);
 				AssertCourse ();
+				// The rebuilt course begins at the start, as the first one did, not where it ended.
+				Assert.InRange (islandScript.blocks.Last ().transform.position.z, 0, 25);
 			}
 		}
 	}

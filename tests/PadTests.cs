@@ -65,7 +65,7 @@ public class PadTests
 	}
 
 	[Fact]
-	public void Slip_lifts_along_the_objects_up_pushes_along_the_pads_forward_and_prints ()
+	public void Slip_lifts_along_the_objects_up_pushes_its_Rigidbody_if_any_along_the_pads_forward_and_prints ()
 	{
 		Play.Fresh ();
 		GameObject pad = Play.Make ("pad", typeof (slip)), runner = Play.Make ("runner", typeof (CharacterController), typeof (Rigidbody));
@@ -74,11 +74,16 @@ public class PadTests
 		Play.Enter (pad, runner);
 		AssertAt (new Vector3 (-10, 0, 0), runner.transform.position);
 		AssertAt (new Vector3 (0.1f, 0, 0), runner.GetComponent<Rigidbody> ().force);
-		Assert.Equal (new[] { "mpq" }, Play.log);
+		GameObject rock = Play.Make ("rock", typeof (Collider), typeof (Rigidbody)), pebble = Play.Make ("pebble", typeof (Collider));
+		Play.Enter (pad, rock);
+		Play.Enter (pad, pebble);
+		AssertAt (new Vector3 (0.1f, 0, 0), rock.GetComponent<Rigidbody> ().force);
+		AssertAt (new Vector3 (0, 10, 0), pebble.transform.position);
+		Assert.Equal (new[] { "mpq", "mpq", "mpq" }, Play.log);
 	}
 
 	[Fact]
-	public void Slippery_moves_in_the_objects_own_space_and_turns_only_with_rotate ()
+	public void Slippery_moves_in_the_objects_own_space_and_turns_from_its_own_angles_only_with_rotate ()
 	{
 		Play.Fresh ();
 		GameObject pad = Play.Make ("pad", typeof (slippery)), runner = Play.Make ("runner", typeof (Collider));
@@ -90,10 +95,10 @@ public class PadTests
 		Engine.Frame ();
 		Play.Enter (pad, runner);
 		AssertAt (new Vector3 (2, 14, 0), runner.transform.position);
-		AssertAt (new Vector3 (0, 31.5f, 0), runner.transform.eulerAngles);
+		AssertAt (new Vector3 (0, 90.5f, 0), runner.transform.eulerAngles);
 		s.rotate = 0;
 		Play.Enter (pad, runner);
-		AssertAt (new Vector3 (0, 31.5f, 0), runner.transform.eulerAngles);
+		AssertAt (new Vector3 (0, 90.5f, 0), runner.transform.eulerAngles);
 	}
 
 	[Fact]
