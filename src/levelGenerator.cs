@@ -54,9 +54,9 @@ public class levelGenerator : MonoBehaviour {
 		float w5=-1098.2f;
 		for(int i=0;i<50;i++){
 
-			// Each getRan call draws a fresh integer from 0 to 9, so every branch test uses a new
-			// draw. The branch odds are therefore not the ranges the conditions suggest.
-			if(getRan()<2){
+			// One integer from 0 to 9 a piece; the branches take ranges of it.
+			float r=getRan();
+			if(r<2){
 				Instantiate(rotating, new Vector3(15.7f,727.55f, y), Quaternion.Euler(new Vector3(0, 0, 0)));	
 				y+=30;
 				z+=30;
@@ -68,7 +68,7 @@ public class levelGenerator : MonoBehaviour {
 				
 				
 				hasMoving=false;
-			}else if(getRan()>1 && getRan()<5){
+			}else if(r>1 && r<5){
 				// hasMoving stops two moving pieces from being placed in a row. The alternate
 				// branch places a block instead and resets the flag.
 				if(hasMoving==false){
@@ -111,8 +111,8 @@ public class levelGenerator : MonoBehaviour {
 		w5+=30;
 
 		for(int i=0;i<60;i++){
-			
-			if(getRan()<2){
+			float r=getRan();
+			if(r<2){
 				Instantiate(rotating, new Vector3(15.7f,727.55f, y), Quaternion.Euler(new Vector3(0, 0, 0)));
 				y+=30;
 				z+=30;
@@ -122,7 +122,7 @@ public class levelGenerator : MonoBehaviour {
 				w4+=30;
 				w5+=30;
 				
-			}else if(getRan()>1 && getRan()<3){
+			}else if(r>1 && r<3){
 				
 				Instantiate(rotating2, new Vector3(15.7f,63.49f, w3), Quaternion.Euler(new Vector3(-90, 0, 0)));
 				y+=30;
@@ -132,7 +132,7 @@ public class levelGenerator : MonoBehaviour {
 				w3+=30;
 				w4+=30;
 				w5+=30;
-			}else if(getRan()>2 && getRan()<5){
+			}else if(r>2 && r<5){
 				
 				Instantiate(rotating3, new Vector3(13,59.54f, w4), Quaternion.Euler(new Vector3(0, 0, 0)));
 				y+=20;
@@ -142,7 +142,7 @@ public class levelGenerator : MonoBehaviour {
 				w3+=20;
 				w4+=20;
 				w5+=20;
-			}else if(getRan()>4 && getRan()<7){
+			}else if(r>4 && r<7){
 				
 				Instantiate(rotating4, new Vector3(13,59.54f, w5), Quaternion.Euler(new Vector3(0, 0, 0)));
 				y+=20;
@@ -152,7 +152,7 @@ public class levelGenerator : MonoBehaviour {
 				w3+=20;
 				w4+=20;
 				w5+=20;
-			}else if(getRan()>6 && getRan()<8){
+			}else if(r>6 && r<8){
 				
 				Instantiate(moving, new Vector3(13,59.54f, (z)), Quaternion.Euler(new Vector3(0, 0, 0)));
 				y+=10;

@@ -163,12 +163,12 @@ public class mainMenu : MonoBehaviour {
 	//FB
 
 	void OnGUI(){
-		// The splash shows for timeLeft seconds of OnGUI time. Since OnGUI can run more than once
-		// per frame, the countdown may run faster than real time. initedData is static, so the
+		// The splash shows for timeLeft seconds. OnGUI runs more than once per frame, so the
+		// countdown moves only on the repaint. initedData is static, so the
 		// splash is skipped on a later return to the menu.
 		if (timer == true && initedData==false) {
 						GUI.Box (new Rect (0, 0, Screen.width, Screen.height), "Level 4",logo);
-						timeLeft -= Time.deltaTime;
+						if (Event.current.type == EventType.Repaint) timeLeft -= Time.deltaTime;
 						if (timeLeft < 0) {
 								timer = false;
 								initedData=true;

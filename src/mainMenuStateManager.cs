@@ -42,10 +42,10 @@ public class mainMenuStateManager : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		// playState is cleared after being applied. mainState is never cleared, so setMainState
-		// reruns every frame until playState is set.
+		// playState is cleared after being applied, and so is mainState, so the play slot stays.
+		// Until then setMainState reruns every frame.
 		if (playState == true) {
-			setPlayState (); playState=false;
+			setPlayState (); playState=false; mainState=false;
 		} else if (mainState == true) {
 			setMainState ();
 		}

@@ -156,17 +156,19 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Play_state_takes_the_one_true_slot_once_then_main_keeps_it ()
+	public void Main_keeps_the_one_true_slot_until_play_takes_it_and_keeps_it ()
 	{
 		bool[] states = (bool[])typeof (mainMenuStateManager).GetField ("states", BindingFlags.NonPublic | BindingFlags.Static).GetValue (null);
 		Play.Fresh ();
 		mainMenuStateManager.mainState = true;
+		mainMenuStateManager.playState = false;
 		Play.Make ("states", typeof (mainMenuStateManager));
+		Play.Frames (2);
+		Assert.Equal (new[] { 0 }, Enumerable.Range (0, 9).Where (i => states[i]));
 		mainMenuStateManager.playState = true;
 		Engine.Frame ();
-		Assert.Equal (new[] { 1 }, Enumerable.Range (0, 9).Where (i => states[i]));
 		Assert.False (mainMenuStateManager.playState);
 		Engine.Frame ();
-		Assert.Equal (new[] { 0 }, Enumerable.Range (0, 9).Where (i => states[i]));
+		Assert.Equal (new[] { 1 }, Enumerable.Range (0, 9).Where (i => states[i]));
 	}
 }

@@ -41,11 +41,11 @@ namespace UnityEngine
 				sceneBuilder (n);
 		}
 
-		/// <summary>One frame: Start where due, Update, coroutines, OnGUI; then destroys and a level load.</summary>
+		/// <summary>One frame: Start where due, Update, coroutines, OnGUI twice; then destroys and a level load.</summary>
 		public static void Frame (float step = 1f / 60)
 		{
 			Time.step = step;
-			frameClick = click;
+			Vector2? pending = click;
 			click = null;
 			List<MonoBehaviour> scripts = objects.SelectMany (o => o.components).OfType<MonoBehaviour> ().ToList ();
 			foreach (MonoBehaviour script in scripts.Where (s => !s.started)) {
@@ -60,9 +60,14 @@ namespace UnityEngine
 				if (!objects.Contains (coroutine.owner.gameObject) || !coroutine.routine.MoveNext ())
 					coroutines.Remove (coroutine);
 			}
-			drawn.Clear ();
-			foreach (MonoBehaviour script in scripts)
-				Send (script, "OnGUI");
+			// As in Unity, OnGUI runs for a Layout event, then for a Repaint event, which here draws and takes the click.
+			foreach (EventType type in new[] { EventType.Layout, EventType.Repaint }) {
+				Event.current.type = type;
+				frameClick = type == EventType.Repaint ? pending : null;
+				drawn.Clear ();
+				foreach (MonoBehaviour script in scripts)
+					Send (script, "OnGUI");
+			}
 			objects.RemoveAll (destroyed.Contains);
 			destroyed.Clear ();
 			if (pendingLevel is int level)

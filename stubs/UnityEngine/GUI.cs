@@ -7,6 +7,19 @@ namespace UnityEngine
 	{
 	}
 
+	public enum EventType
+	{
+		Repaint,
+		Layout
+	}
+
+	/// <summary>The GUI event OnGUI is running for; the engine sets its type.</summary>
+	public class Event
+	{
+		public static readonly Event current = new Event ();
+		public EventType type;
+	}
+
 	public static class GUI
 	{
 		static Vector2 offset;
