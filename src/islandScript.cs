@@ -644,8 +644,6 @@ public class islandScript : MonoBehaviour {
 				blocks.Push (instanceBlockRandomLeft (xVar, yVar));
 			} else if (r < 30 && r > 19) {
 				blocks.Push (instanceFourLeft (xVar, yVar));
-			} else if (r < 40 && r > 29) {
-				blocks.Push(instanceBlockLeft (xVar, yVar));
 			} else {
 				blocks.Push(instanceBlockLeft (xVar, yVar));
 			}
