@@ -20,10 +20,8 @@ public class slip : MonoBehaviour {
     /// </summary>
     private void OnTriggerEnter(Collider other)
     {
-        Rigidbody Helper_rb4 = other.GetComponent<Rigidbody>();
-        CharacterController Helper = other.GetComponent<CharacterController>();
+        Rigidbody rigidbody = other.GetComponent<Rigidbody>();
 
-        Rigidbody rigidbody = Helper_rb4;
         if (rigidbody != null) rigidbody.AddForce(transform.forward * 0.1f);
 
         other.transform.Translate(0, 10, 0);
